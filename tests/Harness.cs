@@ -1,0 +1,77 @@
+using System.Reflection;
+
+namespace WMatch.Tests
+{
+    /// <summary>
+    /// The form as Program creates it, shown so that Load runs, with a Source and a Target folder
+    /// made for the test. Message boxes are read and answered as a user would, from a timer that
+    /// ticks inside their modal loop.
+    /// </summary>
+    public class Harness : IDisposable
+    {
+        public readonly frmWMatch Form = new frmWMatch();
+        public readonly string Root = Path.Combine(Path.GetTempPath(), "wmatch-" + Guid.NewGuid().ToString("N"));
+        public readonly List<string> Messages = new List<string>();
+        public readonly Queue<DialogResult> Answers = new Queue<DialogResult>();
+        readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 20 };
+        readonly HashSet<Form> answered = new HashSet<Form>();
+
+        public Harness()
+        {
+            Directory.CreateDirectory(Source);
+            Directory.CreateDirectory(Target);
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox") && answered.Add(f)).ToList())
+                {
+                    Messages.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box));
+                    box.DialogResult = Answers.Count > 0 ? Answers.Dequeue() : DialogResult.OK;
+                }
+            };
+            timer.Start();
+            Form.Show();
+        }
+
+        public string Source => Path.Combine(Root, "src");
+        public string Target => Path.Combine(Root, "dst");
+        public DataGridView Grid => Field<DataGridView>("grdFiles");
+        public TextBox From => Field<TextBox>("txtCopyFrom");
+        public TextBox To => Field<TextBox>("txtCopyTo");
+
+        public T Field<T>(string name) => (T)typeof(frmWMatch).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Form);
+
+        /// <summary>Runs a private handler of the form as the designer wires it.</summary>
+        public void Call(string handler, EventArgs e = null) =>
+            typeof(frmWMatch).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Form, new object[] { Form, e ?? EventArgs.Empty });
+
+        /// <summary>Points both boxes at the test's folders and runs Compare.</summary>
+        public void Compare(bool folders = false)
+        {
+            Field<RadioButton>(folders ? "rdoFolders" : "rdoFiles").Checked = true;
+            From.Text = Source;
+            To.Text = Target;
+            Call("btnCompare_Click");
+        }
+
+        public static string Write(string folder, string name, string text, DateTime? time = null)
+        {
+            string path = Path.Combine(folder, name);
+            Directory.CreateDirectory(Path.GetDirectoryName(path));
+            File.WriteAllText(path, text);
+            File.SetLastWriteTime(path, time ?? new DateTime(2024, 1, 1, 12, 0, 0));
+            return path;
+        }
+
+        public string Cell(int col, int row) => Convert.ToString(Grid[col, row].Value);
+
+        /// <summary>The names in one column, down to the trailing new row.</summary>
+        public string Column(int col) => string.Join(",", Enumerable.Range(0, Grid.RowCount - 1).Select(r => Cell(col, r)));
+
+        public void Dispose()
+        {
+            timer.Dispose();
+            Form.Dispose();
+            Directory.Delete(Root, true);
+        }
+    }
+}
