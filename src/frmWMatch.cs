@@ -189,12 +189,12 @@ namespace WMatch
                                 if (i == 0 && rdoFolders.Checked)
                                 {
                                     grdFiles[3, 0].Value = lisSecond[0][0];
-                                    grdFiles[4, 0].Value = string.Format("{0:#,###}", lisSecond[i][1]);
-                                    grdFiles[5, 0].Value = lisSecond[0][2];
+                                    grdFiles[4, 0].Value = (Convert.ToInt64(lisSecond[i][1]) == 0 ? "0" : string.Format("{0:#,###}", lisSecond[i][1]));
+                                    grdFiles[5, 0].Value = (Convert.ToDateTime(lisSecond[0][2]).Ticks == 0 ? "" : lisSecond[0][2]);
                                 }
                                 else
                                 {
-                                    for (j = 0; j < grdFiles.RowCount; j++)
+                                    for (j = (rdoFolders.Checked ? 1 : 0); j < grdFiles.RowCount; j++)
                                     {
                                         if (booStop)
                                             break;
@@ -221,8 +221,8 @@ namespace WMatch
                                         // have an empty left name.
                                         grdFiles.RowCount = grdFiles.RowCount + 1;
                                         grdFiles[3, grdFiles.RowCount - 2].Value = lisSecond[i][0];
-                                        grdFiles[4, grdFiles.RowCount - 2].Value = string.Format("{0:#,###}", lisSecond[i][1]);
-                                        grdFiles[5, grdFiles.RowCount - 2].Value = lisSecond[i][2];
+                                        grdFiles[4, grdFiles.RowCount - 2].Value = (Convert.ToInt64(lisSecond[i][1]) == 0 ? "0" : string.Format("{0:#,###}", lisSecond[i][1]));
+                                        grdFiles[5, grdFiles.RowCount - 2].Value = (Convert.ToDateTime(lisSecond[i][2]).Ticks == 0 ? "" : lisSecond[i][2]);
                                     }
                                 }
                             }
@@ -237,9 +237,9 @@ namespace WMatch
                                 j = grdFiles.RowCount - 1;
                                 // Walks up from the last row, skipping the trailing new row and
                                 // any row missing a name on either side, so j lands on the last
-                                // row that has both a left and a right name. The loop has no lower
-                                // bound and relies on at least one such row existing.
-                                do { j = j - 1; } while (grdFiles[3, j].Value == null || grdFiles[0, j].Value == null);
+                                // row that has both a left and a right name, or on row 0 when
+                                // there is none.
+                                do { j = j - 1; } while (j > 0 && (grdFiles[3, j].Value == null || grdFiles[0, j].Value == null));
                                 // Keeps rows 0..j plus one trailing row, so the new-row slot stays
                                 // at the end and every right-only row added below it is dropped.
                                 grdFiles.RowCount = j + 2;
@@ -249,7 +249,7 @@ namespace WMatch
                                 {
                                     i++;
                                 }
-                                while (grdFiles[3, i].Value == null);
+                                while (i < grdFiles.RowCount - 1 && grdFiles[3, i].Value == null);
                                 j = 0;
                                 // Push the right column up to start wtih the first file name
                                 for (; i < grdFiles.RowCount - 1; i++)
@@ -862,13 +862,14 @@ namespace WMatch
                                 // Only the Name of this FileInfo is used, so it is built from the
                                 // bare grid value and the source folder is prepended separately.
                                 FileInfo filFromFile = new FileInfo(Convert.ToString(grdFiles[0, i].Value));
-                                // Asks about overwriting only once, at the first selected file.
-                                // Once skipDialog is set, later existing targets are overwritten
-                                // without a prompt, but only when copying.
+                                // Asks about overwriting only once, at the first selected file
+                                // whose target exists. Once skipDialog is set, later existing
+                                // targets are overwritten without a prompt.
                                 if (!skipDialog)
                                 {
                                     if (System.IO.File.Exists(dirToFolder.FullName + "\\" + filFromFile.Name))
                                     {
+                                        skipDialog = true;
                                         var dlgReplace = MessageBox.Show("One or more files to be copied already exist. OK to replace them all or Cancel to cancel.", "WMatch", MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
                                         if (dlgReplace == DialogResult.Cancel)
                                         {
@@ -877,12 +878,11 @@ namespace WMatch
                                         }
                                     }
                                 }
-                                skipDialog = true;
 
                                 if (strAction == "Copy")
                                     System.IO.File.Copy(dirFromFolder.FullName + "\\" + grdFiles[0, i].Value?.ToString(), dirToFolder.FullName + "\\" + filFromFile.Name, true);
                                 else if (strAction == "Move")
-                                    System.IO.File.Move(dirFromFolder.FullName + "\\" + Convert.ToString(grdFiles[0, i].Value), dirToFolder.FullName + "\\" + filFromFile.Name);
+                                    Microsoft.VisualBasic.FileIO.FileSystem.MoveFile(dirFromFolder.FullName + "\\" + Convert.ToString(grdFiles[0, i].Value), dirToFolder.FullName + "\\" + filFromFile.Name, true);
 
                                 intCount++;
                             }
@@ -896,10 +896,8 @@ namespace WMatch
                                         new Microsoft.VisualBasic.Devices.Computer().FileSystem.CopyDirectory(dirFromFolder.FullName, dirToFolder.FullName + "\\" + grdFiles[0, i].Value?.ToString(), true);
                                     else if (strAction == "Move")
                                         System.IO.Directory.Move(dirFromFolder.FullName, dirToFolder.FullName + "\\" + grdFiles[0, i].Value?.ToString());
+                                    intCount++;
                                 }
-                                // The count goes up even when the source folder no longer exists
-                                // and nothing was copied or moved.
-                                intCount++;
                             }
                         }
                         // Keeps the UI responsive between items so the Stop button can set

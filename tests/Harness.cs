@@ -1,4 +1,8 @@
 using System.Reflection;
+using System.Runtime.InteropServices;
+
+// The forms share one display connection: the tests run one at a time.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
 
 namespace WMatch.Tests
 {
@@ -15,6 +19,11 @@ namespace WMatch.Tests
         public readonly Queue<DialogResult> Answers = new Queue<DialogResult>();
         readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 20 };
         readonly HashSet<Form> answered = new HashSet<Form>();
+
+        public static readonly string Stubs = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", "stubs"));
+
+        /// <summary>As the start command does, the stand-ins come first on PATH.</summary>
+        static Harness() => Environment.SetEnvironmentVariable("PATH", Stubs + ":" + Environment.GetEnvironmentVariable("PATH"));
 
         public Harness()
         {
@@ -62,10 +71,52 @@ namespace WMatch.Tests
             return path;
         }
 
+        /// <summary>Selects the cell as a mouse click does and runs the grid's click handler.</summary>
+        public void ClickCell(int col, int row)
+        {
+            Grid.ClearSelection();
+            Grid[col, row].Selected = true;
+            Call("grdFiles_CellMouseClick", new DataGridViewCellMouseEventArgs(col, row, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
+        }
+
+        public void Select(params string[] names)
+        {
+            Grid.ClearSelection();
+            foreach (string name in names)
+                Grid.Rows[Row(name)].Selected = true;
+        }
+
+        /// <summary>The row that holds the name on either side.</summary>
+        public int Row(string name) => Enumerable.Range(0, Grid.RowCount).First(r => Cell(0, r) == name || Cell(3, r) == name);
+
         public string Cell(int col, int row) => Convert.ToString(Grid[col, row].Value);
 
         /// <summary>The names in one column, down to the trailing new row.</summary>
         public string Column(int col) => string.Join(",", Enumerable.Range(0, Grid.RowCount - 1).Select(r => Cell(col, r)));
+
+        [DllImport("libc")] static extern int dup(int fd);
+        [DllImport("libc")] static extern int dup2(int fd, int fd2);
+        [DllImport("libc")] static extern int close(int fd);
+
+        /// <summary>
+        /// Runs the action with this process's standard output going to a file, and returns what the
+        /// programs it started wrote there, waiting up to five seconds for them.
+        /// </summary>
+        public string Output(Action action)
+        {
+            string log = Path.Combine(Root, "output.txt");
+            using (FileStream file = File.Create(log))
+            {
+                int saved = dup(1);
+                dup2((int)file.SafeFileHandle.DangerousGetHandle(), 1);
+                try { action(); }
+                finally { dup2(saved, 1); close(saved); }
+            }
+            for (int i = 0; i < 100 && new FileInfo(log).Length == 0; i++)
+                Thread.Sleep(50);
+            Thread.Sleep(100);
+            return File.ReadAllText(log);
+        }
 
         public void Dispose()
         {

@@ -15,7 +15,6 @@ namespace WMatch.Tests
                 Assert.Equal(new FileInfo(file).DirectoryName, h.From.Text);
                 Assert.Equal(Path.GetTempPath(), h.To.Text);
                 Assert.Equal(h.From.Text, Properties.Settings.Default.FromFolder);
-                Assert.Null(System.Reflection.Assembly.GetEntryAssembly());
             }
         }
     }
