@@ -1,4 +1,6 @@
+using System.Diagnostics;
 using System.Reflection;
+using System.Xml.Linq;
 using Xunit;
 
 namespace WMatch.Tests
@@ -18,6 +20,34 @@ namespace WMatch.Tests
                 Assert.Equal(Path.GetTempPath(), h.To.Text);
                 Assert.Equal(h.From.Text, Properties.Settings.Default.FromFolder);
             }
+        }
+
+        [Fact]
+        public void StartTakesAFolderArgumentElseTheSavedFolderElseMyDocuments()
+        {
+            string home = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "wmatch-" + Guid.NewGuid().ToString("N"))).FullName;
+            string folder = Directory.CreateDirectory(Path.Combine(home, "folder")).FullName;
+            // Starts the program as a user does, in a home of its own, and reads the source folder
+            // that its Load saves at once.
+            string Start(string argument)
+            {
+                var start = new ProcessStartInfo("mono", "\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "WMatch.exe") + "\" " + argument) { UseShellExecute = false };
+                start.EnvironmentVariables["HOME"] = home;
+                string config = null, last = Directory.GetFiles(home, "user.config", SearchOption.AllDirectories).FirstOrDefault();
+                DateTime since = last == null ? DateTime.MinValue : File.GetLastWriteTime(last);
+                using (Process program = Process.Start(start))
+                {
+                    for (int i = 0; i < 300 && config == null; i++, Thread.Sleep(50))
+                        config = Directory.GetFiles(home, "user.config", SearchOption.AllDirectories).FirstOrDefault(f => File.GetLastWriteTime(f) > since);
+                    program.Kill();
+                    program.WaitForExit();
+                }
+                return XDocument.Load(config).Descendants("setting").Single(e => (string)e.Attribute("name") == "FromFolder").Value;
+            }
+            Assert.Equal(home, Start(""));
+            Assert.Equal(folder, Start(folder));
+            Assert.Equal(folder, Start(""));
+            Directory.Delete(home, true);
         }
 
         [Fact]
