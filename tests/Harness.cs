@@ -91,8 +91,6 @@ namespace WMatch.Tests
 
         public string Cell(int col, int row) => Convert.ToString(Grid[col, row].Value);
 
-        /// <summary>The names in one column, down to the trailing new row.</summary>
-        public string Column(int col) => string.Join(",", Enumerable.Range(0, Grid.RowCount - 1).Select(r => Cell(col, r)));
 
         [DllImport("libc")] static extern int dup(int fd);
         [DllImport("libc")] static extern int dup2(int fd, int fd2);
