@@ -50,8 +50,10 @@ namespace WMatch.Tests
         public T Field<T>(string name) => (T)typeof(frmWMatch).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Form);
 
         /// <summary>Runs a private handler of the form as the designer wires it.</summary>
-        public void Call(string handler, EventArgs e = null) =>
-            typeof(frmWMatch).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Form, new object[] { Form, e ?? EventArgs.Empty });
+        public void Call(string handler, EventArgs e = null) => Call(Form, handler, e);
+
+        public static void Call(frmWMatch form, string handler, EventArgs e = null) =>
+            typeof(frmWMatch).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { form, e ?? EventArgs.Empty });
 
         /// <summary>Points both boxes at the test's folders and runs Compare.</summary>
         public void Compare(bool folders = false)

@@ -1,5 +1,4 @@
 using System.Diagnostics;
-using System.Reflection;
 using System.Xml.Linq;
 using Xunit;
 
@@ -120,7 +119,7 @@ namespace WMatch.Tests
                     if (main == null)
                         return;
                     user.Stop();
-                    typeof(frmWMatch).GetMethod("btnAbout_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, new object[] { main, EventArgs.Empty });
+                    Harness.Call(main, "btnAbout_Click");
                     main.Close();
                 };
                 user.Start();
