@@ -18,6 +18,8 @@ namespace WMatch
         TimeSpan elapsed_time;
         int intRow;
         int intCol;
+        // One bold font shared by every highlighted size and date cell.
+        readonly Font fntBold = new Font("Microsoft Sans Serif", 8, FontStyle.Bold);
 
         public frmWMatch()
         {
@@ -282,8 +284,9 @@ namespace WMatch
                                         // when the right side exists and the size and date are
                                         // both equal. Sizes are compared after stripping the
                                         // thousands separators, so "1,024" on both sides compares
-                                        // as 1024.
-                                        if (grdFiles[4, i].Value == null || Convert.ToInt64(Convert.ToString(grdFiles[1, i].Value).Replace(",", "")) != Convert.ToInt64(Convert.ToString(grdFiles[4, i].Value).Replace(",", "")) || Convert.ToDateTime(grdFiles[2, i].Value) != Convert.ToDateTime(grdFiles[5, i].Value))
+                                        // as 1024. The empty date of a folder with no files equals
+                                        // only another empty date.
+                                        if (grdFiles[4, i].Value == null || Convert.ToInt64(Convert.ToString(grdFiles[1, i].Value).Replace(",", "")) != Convert.ToInt64(Convert.ToString(grdFiles[4, i].Value).Replace(",", "")) || !Equals(grdFiles[2, i].Value, grdFiles[5, i].Value))
                                             DeleteRows(ref i);
                                     }
                                 }
@@ -302,7 +305,7 @@ namespace WMatch
                                     // size or date differs. A missing side yields an empty name,
                                     // so left-only and right-only rows are always kept as
                                     // different.
-                                    if (Convert.ToString(grdFiles[0, i].Value).ToLower() != Convert.ToString(grdFiles[3, i].Value).ToLower() || Convert.ToInt64(Convert.ToString(grdFiles[1, i].Value).Replace(",", "")) != Convert.ToInt64(Convert.ToString(grdFiles[4, i].Value).Replace(",", "")) || Convert.ToDateTime(grdFiles[2, i].Value) != Convert.ToDateTime(grdFiles[5, i].Value))
+                                    if (Convert.ToString(grdFiles[0, i].Value).ToLower() != Convert.ToString(grdFiles[3, i].Value).ToLower() || Convert.ToInt64(Convert.ToString(grdFiles[1, i].Value).Replace(",", "")) != Convert.ToInt64(Convert.ToString(grdFiles[4, i].Value).Replace(",", "")) || !Equals(grdFiles[2, i].Value, grdFiles[5, i].Value))
                                     { }
                                     else
                                         DeleteRows(ref i);
@@ -319,12 +322,12 @@ namespace WMatch
                                     // holds it; equal sizes are left plain.
                                     if (Convert.ToInt64(Convert.ToString(grdFiles[1, i].Value).Replace(",", "")) > Convert.ToInt64(Convert.ToString(grdFiles[4, i].Value).Replace(",", "")))
                                     {
-                                        grdFiles[1, i].Style.Font = new Font("Microsoft Sans Serif", 8, FontStyle.Bold);
+                                        grdFiles[1, i].Style.Font = fntBold;
                                         grdFiles[1, i].Style.ForeColor = Color.Blue;
                                     }
                                     else if (Convert.ToInt64(Convert.ToString(grdFiles[4, i].Value).Replace(",", "")) > Convert.ToInt64(Convert.ToString(grdFiles[1, i].Value).Replace(",", "")))
                                     {
-                                        grdFiles[4, i].Style.Font = new Font("Microsoft Sans Serif", 8, FontStyle.Bold);
+                                        grdFiles[4, i].Style.Font = fntBold;
                                         grdFiles[4, i].Style.ForeColor = Color.Blue;
                                     }
                                     // Dates are only compared when both cells hold text. A folder
@@ -333,9 +336,9 @@ namespace WMatch
                                     if ($"{grdFiles[2, i].Value}" != "" && $"{grdFiles[5, i].Value}" != "")
                                     {
                                         if (Convert.ToDateTime(grdFiles[2, i].Value) > Convert.ToDateTime(grdFiles[5, i].Value))
-                                            grdFiles[2, i].Style.Font = new Font("Microsoft Sans Serif", 8, FontStyle.Bold);
+                                            grdFiles[2, i].Style.Font = fntBold;
                                         else if (Convert.ToDateTime(grdFiles[5, i].Value) > Convert.ToDateTime(grdFiles[2, i].Value))
-                                            grdFiles[5, i].Style.Font = new Font("Microsoft Sans Serif", 8, FontStyle.Bold);
+                                            grdFiles[5, i].Style.Font = fntBold;
                                     }
                                 }
                             }
@@ -692,9 +695,8 @@ namespace WMatch
 
         private void mnuRtClickItemCompareIt_Click(object sender, EventArgs e)
         {
-            // intRow comes from the last mouse click, so it assumes a cell was clicked before the
-            // menu was used.
-            if (grdFiles[0, intRow].Value == null || grdFiles[3, intRow].Value == null)
+            // intRow comes from the last mouse click; a header click leaves it at -1.
+            if (intRow < 0 || grdFiles[0, intRow].Value == null || grdFiles[3, intRow].Value == null)
                 MessageBox.Show("There must be files on both sides of the grid.", "WMatch");
             else
             {

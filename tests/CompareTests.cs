@@ -138,6 +138,23 @@ namespace WMatch.Tests
         }
 
         [Fact]
+        public void FoldersModeEmptySubfoldersOnBothSidesAreAlikeAndNotDifferent()
+        {
+            foreach (string filter in new[] { "btnAlike_Click", "btnDifferent_Click" })
+                using (var h = new Harness())
+                {
+                    foreach (string folder in new[] { h.Source, h.Target })
+                        Directory.CreateDirectory(Path.Combine(folder, "empty"));
+                    Harness.Write(h.Source, "full/a.txt", "a", Old);
+                    Harness.Write(h.Target, "full/a.txt", "a", New);
+                    h.Call(filter);
+                    h.Compare(folders: true);
+                    Assert.Empty(h.Messages);
+                    Assert.Equal(filter == "btnAlike_Click" ? "empty|empty" : "full|full,src|dst", Names(h));
+                }
+        }
+
+        [Fact]
         public void StopDuringCompareEndsItAndClearsTheGrid()
         {
             using (var h = new Harness())
