@@ -33,7 +33,7 @@ namespace WMatch
             // the box empty.
             if (Environment.GetCommandLineArgs().Length > 1)
             {
-                string mArg = Environment.GetCommandLineArgs()[1].ToString();
+                string mArg = Environment.GetCommandLineArgs()[1];
 
                 if (File.Exists(mArg))
                 {
