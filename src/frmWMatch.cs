@@ -747,8 +747,7 @@ namespace WMatch
             PasteFolder(dsString, txtCopyFrom);
             // A null args object is passed just to run the handler that saves the folder and
             // clears the grid.
-            KeyPressEventArgs kp = null;
-            txtCopyFrom_TextChanged(sender, kp);
+            txtCopyFrom_TextChanged(sender, null);
         }
 
         private void txtCopyFrom_DragEnter(object sender, DragEventArgs e)
@@ -772,8 +771,7 @@ namespace WMatch
             string[] dsString = (string[])e.Data.GetData(DataFormats.FileDrop, false);
             PasteFolder(dsString, txtCopyTo);
             booKey13 = true;
-            KeyPressEventArgs kp = null;
-            txtCopyTo_TextChanged(sender, kp);
+            txtCopyTo_TextChanged(sender, null);
         }
 
         private void txtCopyTo_DragEnter(object sender, DragEventArgs e)
